@@ -10,6 +10,7 @@ public class AdmobHandler : MonoBehaviour
 	
 	[SerializeField]private string BANNER_ID = "BANNER_ID";
 	[SerializeField]private string INTERSTITIAL_ID = "INTERSTITIAL_ID";
+	[SerializeField]private string REWARDED_VIDEO_ID = "REWARDED_VIDEO_ID";
 
 	/// <summary>
 	/// Cached on first lookup, so a handler destroyed later is found again only after the cache
@@ -63,6 +64,11 @@ public class AdmobHandler : MonoBehaviour
 			{
 				Admob.Instance ().showInterstitial ();
 			}
+			break;
+
+		case eAdMob.LoadVideoAd:
+			//Load Rewarded Videos
+			Admob.Instance ().loadRewardedVideo (REWARDED_VIDEO_ID);
 			break;
 
 		case eAdMob.ShowVideoAd:

@@ -1,0 +1,11 @@
+public enum eAdMob
+{
+	Init,
+	LoadInterstitial,
+	ShowInterstitial,
+	LoadVideoAd,
+	ShowVideoAd,
+	CreateBannerTopCenter,
+	CreateBannerBottomCenter,
+	BannerAdDestroy
+}
