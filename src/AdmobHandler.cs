@@ -44,6 +44,13 @@ public class AdmobHandler : MonoBehaviour
 		InitAdmob ();
 	}
 
+	void OnDestroy ()
+	{
+		Admob.Instance ().bannerEventHandler -= onBannerEvent;
+		Admob.Instance ().interstitialEventHandler -= onInterstitialEvent;
+		Admob.Instance ().rewardedVideoEventHandler -= onRewardedVideoEvent;
+	}
+
 	public void RequestToAdMob (eAdMob currentAdMob)
 	{
 		switch (currentAdMob) 
